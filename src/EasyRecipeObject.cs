@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Controls;
 using System.Collections.Generic;
 
@@ -7,7 +8,7 @@ namespace Easy_Cupcakes
     /// Class that defines all the objects and lists that makeup the easyrecipe and which will be called back from
     /// the RecipePage.cs and used to populate the content on the page when it is viewed.
     /// </summary>
-    public class EasyRecipeObject
+    public class EasyRecipeObject : IComparable<EasyRecipeObject>
     {
         private const int MAX_INGS = 8;
 
@@ -39,13 +40,21 @@ namespace Easy_Cupcakes
         public bool isFav { get; private set; }
 
         /// <summary>
-        /// Always returns a new empty list; nothing is added to it.
+        /// Returns the recipe's ingredients, each once, in their order.
         /// </summary>
         public List<string> getUniqueIngredients()
         {
             List<string> ingredientList = new List<string>();
-        
+            foreach (string ing in ingArray)
+                if (!ingredientList.Contains(ing))
+                    ingredientList.Add(ing);
             return ingredientList;
+        }
+
+        //recipes are ordered by title
+        public int CompareTo(EasyRecipeObject other)
+        {
+            return string.CompareOrdinal(title, other.title);
         }
     }
 }

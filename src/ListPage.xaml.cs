@@ -18,12 +18,12 @@ namespace Easy_Cupcakes
         public Page1()
         {
             InitializeComponent();
-            obM = new RecipeObM();
         }
 
         // When page is navigated to set the title and background for the category and fill the list
         protected override void OnNavigatedTo(NavigationEventArgs e)
         {
+            obM = new RecipeObM();
             if (NavigationContext.QueryString.ContainsKey("category"))
             {
                 category = NavigationContext.QueryString["category"];
