@@ -45,7 +45,7 @@ namespace Easy_Cupcakes
             // case-sensitive string "True" counts as made.
             string completed = "False";
             string name = "";
-            bool comp;
+            bool isFav;
             // Application-wide key/value store that persists on the device between runs. Each
             // recipe's flag is read from it and, when missing, first written to it here.
             IsolatedStorageSettings settings = IsolatedStorageSettings.ApplicationSettings;
@@ -71,9 +71,9 @@ namespace Easy_Cupcakes
             // Converts the stored text to the bool the recipe object takes. Every value except
             // "True" maps to false, including "true", "False", empty and null.
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
             // The third argument is the step text, with paragraphs split by blank lines ("\n\n").
             // The fourth is the category tag: "normal" here, while later recipes use "xmas" and
             // "valentine". Readers of the list match on these exact strings.
@@ -84,7 +84,7 @@ namespace Easy_Cupcakes
                                             "Mash the bananas in a mixing bowl with a fork.\n\n" +
                                             "Then add the flour, sugar, milk, brown sugar and baking powder.\n\n" +
                                             "Mix with beaters until it is smooth.\n\n" +
-                                            "Bake at 350F for 18 minutes or until tops are browned", "normal", comp));
+                                            "Bake at 350F for 18 minutes or until tops are browned", "normal", isFav));
             // Moves to the next id, so the next recipe gets 1.
             i++;
 
@@ -101,9 +101,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Sofented)",
                                                                    "1 Teaspoon - Vanilla Extract", "1/2 Cup - Chocolate Chips" }, 
                                             "Line cupcake tins with paper liners.\n\n" +
@@ -114,7 +114,7 @@ namespace Easy_Cupcakes
                                             "Bake for 18-20 minutes at 350F, until risen and firm to touch.\n\n" +
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             // The key is the text as written. Changing it is a rename in storage too, and the
@@ -130,9 +130,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"4 oz - Self Raising Flour", "4 oz - Sugar", "4 oz - Butter", "2 - Eggs",
                                                                    "2 Tablespoons - Cocoa Powder", "1/2 Cup Raisins"},
                                             "Line cupcake tins with paper liners.\n\n" +
@@ -140,7 +140,7 @@ namespace Easy_Cupcakes
                                             "Add the eggs and flour little by little, then mix in the raisins and cocoa.\n\n" +
                                             "Bake at 375F for 10-15 minutes until firm.\n\n" +
                                             "Top with your favorite frosting."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Chocolate Fantasy";
@@ -154,9 +154,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softend)",
                                                                  "1 Teaspoon - Vanilla Extract", "2 Tablespoons - Cocoa Poweder",
                                                                  "1/2 Cup - Chocolate Chips", "1 Can - Chocolate Icing"}, 
@@ -168,7 +168,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" +
                                             "Spread the top of the cupcakes with chocolate icing."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Coconut Cupcakes";
@@ -182,9 +182,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                     "1 Teaspoon - Vanilla Extract", "1 Cup - Flaked Coconut(Plain or Toasted)",
                                                                     "1 Can - Vanilla Icing"},
@@ -196,7 +196,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" +
                                             "Spread vanilla icing on top of cupcakes and sprinkle coconut topping on top."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Drunk Cupcakes";
@@ -210,9 +210,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
             // Same pattern as above. The ingredient order in the array is the order in which the
             // ingredients are listed for the user.
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Package - White Cake Mix(No pudding in mix)", "1 1/2 Cups - Champagne OR White Grape Juice",
@@ -224,7 +224,7 @@ namespace Easy_Cupcakes
                                             "Cool cupcakes in pan on cooling rack.\n\n" +
                                             "Remove cupcakes from pan, cool completely.\n\n" +
                                             "Add your favorite frosting."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Fluffer Nutter";
@@ -238,9 +238,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                     "1 Teaspoon - Vanilla Extract", "1 Jar - Creamy Peanut Butter", 
                                                                     "1 Jar - Marshmallow Fluff OR Marshmallow Creme"},
@@ -252,7 +252,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes abd then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" +
                                             "Spread the top of the cupcakes with peanut butter and then spread the marshmallow topping on top of the peanut butter."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Fun Dirt and Worms";
@@ -266,9 +266,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             // The flag and index logic here is identical to the other blocks; only the recipe data
             // differs.
@@ -282,7 +282,7 @@ namespace Easy_Cupcakes
                                             "Sprinkle cookie crumbs on top.\n\n" +
                                             "Cut gummy worms in half.\n\n" +
                                             "Put icing onto cut end of the worms and stick to the top of the cupcakes."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Peanut Butter and Chocolate";
@@ -296,9 +296,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                    "1 Teaspoon - Vanilla Extract", "2 Tablespoons - Cocoa Powder", 
@@ -311,7 +311,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" +
                                             "Use creamy peanut butter to ice the cupcakes."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Peanut Butter and Jelly";
@@ -325,9 +325,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                    "1 Teapsoon - Vanilla Extract", "1 Jar - Creamy Peanut Butter", 
@@ -340,7 +340,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" +
                                             "Spread one half of the top of the cupcake with peanut butter and the other half with strawberry jam."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Pecan Cupcakes";
@@ -354,9 +354,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Pecans(Chopped)", "1/2 Cup - All Purpose Flour", "1 Cup - Packed Brown Sugar", 
                                                                     "2/3 Cup - Butter(Melted)", "2 - Eggs"},
@@ -365,7 +365,7 @@ namespace Easy_Cupcakes
                                             "Mix well.\n\n" +
                                             "Bake for 18-20 minutes at 350F, until firm to touch.\n\n" +
                                             "Allow to cool for a few minutes and then transfer to a wire rack"
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Pumpkin Cupcakes";
@@ -379,9 +379,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Box - Spice Cake Mix", "1 Can - Pumpkin"},
                                             "Line muffin tins with paper liners.\n\n" +
@@ -389,7 +389,7 @@ namespace Easy_Cupcakes
                                             "Mix well.\n\n" +
                                             "Bake for 18-20 minutes at 350F, until firm to touch.\n\n" +
                                             "Allow to cool for a few minutes and then transfer to a wire rack."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Red Velvet";
@@ -403,9 +403,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"2 1/2 Cups - Flour", "1/2 Cup - Cocoa Powder", "1 Teaspoon - Salt", 
                                                                    "1 Cup - Butter(Softened)", "2 Cups - Sugar", "4 - Eggs", "1 Cup - Sour Cream", "1/2 Cup - Milk Red Food Coloring"}, 
@@ -416,7 +416,7 @@ namespace Easy_Cupcakes
                                             "Mix in sour cream, milk, food color and vanilla.\n\n" +
                                             "Gradually beat in flour mixtur on low speed until blended.\n\n" +
                                             "Bake for 20-25 minutes at 350F."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             // The key is used exactly as written. Any change to this text detaches the recipe from
@@ -432,9 +432,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Rasing Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                   "1 Teaspoon - Vanilla Extract", "2 Tablespoons - Cocoa Powder"},
@@ -445,7 +445,7 @@ namespace Easy_Cupcakes
                                             "Bake for 18-20 minutes at 350F, until risen and firm to touch.\n\n" +
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Simple Vanilla";
@@ -459,9 +459,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Rasing Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                   "1 Teaspoon - Vanilla Extract"},
@@ -472,7 +472,7 @@ namespace Easy_Cupcakes
                                             "Bake for 18-20 minutes at 350F, until risen and firm to touch.\n\n" +
                                             "Allow to cool for a few minutes, then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing."
-                                            , "normal", comp));
+                                            , "normal", isFav));
             i++;
 
             name = "Ginger";
@@ -486,9 +486,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             // From here on the category tag is "xmas". The ids keep counting on from the everyday
             // recipes and do not restart within the category.
@@ -502,7 +502,7 @@ namespace Easy_Cupcakes
                                             "Fold the raisins into the creamed batter.\n\n" +
                                             "Spoon the batter into the cups and bake for 20 minutes.\n\n" +
                                             "Allow to cool for a few minutes, then transfer to a wire rack to cool."
-                                            , "xmas", comp));
+                                            , "xmas", isFav));
             i++;
 
             name = "Holly";
@@ -516,9 +516,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             // Category "xmas". The id continues from the previous recipe.
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
@@ -531,7 +531,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" +
                                             "Decorate with M&M's using green ones to form a wreath and red ones as bow accents."
-                                            , "xmas", comp));
+                                            , "xmas", isFav));
             i++;
 
             name = "Hot Coco";
@@ -545,9 +545,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                    "1 Teaspoon - Vanilla Extract", "2 Tablespoons - Cocoa Powder", "1 Jar - Marshmallow Fluff",
@@ -561,7 +561,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool fully before icing.\n\n" +
                                             "Mix the marshmallow fluff and cool whip, beat until fluffy.\n\n" +
                                             "Fill a decorator bag with a giant round tip. Pipe on frosting, add red sprinkles and a peppermint stick if you're feeling frisky!"
-                                            , "xmas", comp));
+                                            , "xmas", isFav));
             i++;
 
             name = "Santa";
@@ -575,9 +575,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                   "1 Teaspoon - Vanilla Extract", "1 Can - Vanilla Icing", "1 lb - Fresh Strawberries"},
@@ -590,7 +590,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool fully before icing.\n\n" +
                                             "Spread vanilla icing on top of cupcakes and place a strawberry on each cupcake, make sure the strawberry is upside down so that it looks like Santa's hat.\n\n" +
                                             "Place a small ball of icing on the tip of the strawberry to finish it off."
-                                            , "xmas", comp));
+                                            , "xmas", isFav));
             i++;
 
             name = "Snowman";
@@ -604,9 +604,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 - Eggs", "3/4 Cup - Butter(Softened)",
                                                                     "1 Teaspoon - Vanilla Extract", "1 Cup - Flaked Coconut(plain or toasted)", 
@@ -619,7 +619,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool fully before icing.\n\n" +
                                             "Spread vanilla icing on top of cupcakes and sprinkle coconut topping on top.\n\n" +
                                             "Use the M&M candies to make a snowman face. The orange ones work great to use for the nose, looks like a carrot!"
-                                            , "xmas", comp));
+                                            , "xmas", isFav));
             i++;
 
             // Key for the first recipe tagged "valentine". Its id still follows on from the
@@ -635,9 +635,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             // Category "valentine". With 25 recipes in all, ids here run up to 24 for the last
             // entry.
@@ -653,7 +653,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool fully before icing.\n\n" +
                                             "Cover the cupcakes with the chocolate icing.\n\n" +
                                             "Fit a pastry bag with the smallest plain round tip then fill bag with melted white chocolate, and use it to write messages on the cupcakes."
-                                            , "valentine", comp));
+                                            , "valentine", isFav));
             i++;
 
             name = "Pink Cupcakes";
@@ -667,9 +667,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 Eggs", "3/4 Cup - Butter(Softened)",
                                                                    "1 Teaspoon - Vanilla Extract", "Red Food Coloring", "Red Sprinkles",
@@ -682,7 +682,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" + 
                                             "Cover the cupcakes with vanilla icing and sprinkle the red sprinkles on top."
-                                            , "valentine", comp));
+                                            , "valentine", isFav));
             i++;
 
             name = "Sweetheart";
@@ -696,9 +696,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Rasing Flour", "3/4 Cup - Sugar", "3 Eggs", "3/4 Cup - Butter(Softened)",
                                                                    "1 Teaspoon - Vanilla Extract", "1 Can - Vanilla Icing", "1 Pound - Strawberries"},
@@ -710,7 +710,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool fully before icing.\n\n" +
                                             "Cover the cupcakes with the icing.\n\n" +
                                             "Then slice the strawberries in half and lay 2 pieces on top of each cupcake to make a heart shape."
-                                            , "valentine", comp));
+                                            , "valentine", isFav));
             i++;
 
             name = "Velvet Heart";
@@ -724,9 +724,9 @@ namespace Easy_Cupcakes
                 completed = settings[name] as string;
             }
             if (completed == "True")
-                comp = true;
+                isFav = true;
             else
-                comp = false;
+                isFav = false;
 
             // Last recipe in the list. Its id is 24 when all blocks above are present.
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"2 1/2 Cups - Flour", "1/2 Cup - Unsweetened Cocoa Powder", "1 Teaspoon - Baking Soda",
@@ -741,7 +741,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool for a few minutes and then transfer to a wire rack.\n\n" +
                                             "Allow to cool fully before icing.\n\n" +
                                             "Cover them with the vanilla icing and place multiple heart candies on top of the cupcake."
-                                            , "valentine", comp));
+                                            , "valentine", isFav));
             // The final increment leaves i equal to the number of recipes added here, 25, and
             // nothing reads it afterwards.
             i++;
