@@ -19,7 +19,7 @@ namespace Easy_Cupcakes
         public EasyRecipeObject(int pRecId, string pTitle, string[] pIngredients, string pRecipe, string pCategory, bool pIsFav)
         {
 
-            // This array is replaced two lines below by the caller's array, so the ingredient
+            // This array is replaced below by the caller's array, so the ingredient
             // count is whatever the caller passes, not MAX_INGS.
             this.ingArray = new string[MAX_INGS];
 

@@ -12,7 +12,7 @@ using System.IO.IsolatedStorage;
 namespace Easy_Cupcakes
 {
     /// <summary>
-    /// Builds the fixed recipe catalogue and pairs each recipe with a "made" flag kept in the
+    /// Builds the fixed recipe catalogue and pairs each recipe with a favourite flag kept in the
     /// application's IsolatedStorage settings. Each recipe's display name doubles as its settings
     /// key, so the name string and the stored state are tied together.
     /// </summary>
@@ -42,7 +42,7 @@ namespace Easy_Cupcakes
             // stay keyed by name.
             int i = 0;
             // The flag is stored as the text "True" or "False" rather than a bool. Only the exact,
-            // case-sensitive string "True" counts as made.
+            // case-sensitive string "True" counts as a favourite.
             string completed = "False";
             string name = "";
             bool isFav;
@@ -51,21 +51,21 @@ namespace Easy_Cupcakes
             IsolatedStorageSettings settings = IsolatedStorageSettings.ApplicationSettings;
 
             // This string is both the title shown for the recipe and its settings key. Changing
-            // the text later starts the recipe over as not made and leaves the old key in storage.
+            // the text later starts the recipe over as not a favourite and leaves the old key in storage.
             name = "Banana Cupcakes";
             // Contains guards Add, which would otherwise throw for a key that already exists. It
-            // also means the "not yet made" default is written only the first time a recipe is
+            // also means the "not a favourite" default is written only the first time a recipe is
             // seen.
             if (!settings.Contains(name))
             {
-                // New recipes start as not made, matching the default that is used for this run.
+                // New recipes start as not favourites, matching the default that is used for this run.
                 settings.Add(name, "False");
                 completed = "False";
             }
             else
             {
                 // The as-cast gives null if the stored value is not a string. A null or any text
-                // other than "True" falls through to not made below.
+                // other than "True" falls through to not a favourite below.
                 completed = settings [name] as string;
             }
             // Converts the stored text to the bool the recipe object takes. Every value except
@@ -89,7 +89,7 @@ namespace Easy_Cupcakes
             i++;
 
             // Each recipe name must be unique in this method. Two recipes sharing a name would
-            // share one settings key, and so one made flag.
+            // share one settings key, and so one favourite flag.
             name = "Chocolate Chip Cupcakes";
             if (!settings.Contains(name))
             {
@@ -420,7 +420,7 @@ namespace Easy_Cupcakes
             i++;
 
             // The key is used exactly as written. Any change to this text detaches the recipe from
-            // its saved made flag.
+            // its saved favourite flag.
             name = "Simple Chcoolate";
             if (!settings.Contains(name))
             {
@@ -639,7 +639,7 @@ namespace Easy_Cupcakes
             else
                 isFav = false;
 
-            // Category "valentine". With 25 recipes in all, ids here run up to 24 for the last
+            // Category "valentine". With 24 recipes in all, ids here run up to 23 for the last
             // entry.
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"1 Cup - Self Raising Flour", "3/4 Cup - Sugar", "3 Eggs",
                                                                    "3/4 Cup - Butter(Softened)", "1 Teaspoon - Vanilla Extract",
@@ -728,7 +728,7 @@ namespace Easy_Cupcakes
             else
                 isFav = false;
 
-            // Last recipe in the list. Its id is 24 when all blocks above are present.
+            // Last recipe in the list. Its id is 23 when all blocks above are present.
             recipes.Add(new EasyRecipeObject(i, name, new string[]{"2 1/2 Cups - Flour", "1/2 Cup - Unsweetened Cocoa Powder", "1 Teaspoon - Baking Soda",
                                                                    "1/2 Teaspoon - Salt", "1 Cup - Butter(Softened)", "2 Cups - Sugar", "4 Eggs",
                                                                    "1 Cup - Sour Cream", "1/2 Cup - Milk", "Red Food Coloring", "Vanilla Icing", "Heart Candies"}, 
@@ -742,7 +742,7 @@ namespace Easy_Cupcakes
                                             "Allow to cool fully before icing.\n\n" +
                                             "Cover them with the vanilla icing and place multiple heart candies on top of the cupcake."
                                             , "valentine", isFav));
-            // The final increment leaves i equal to the number of recipes added here, 25, and
+            // The final increment leaves i equal to the number of recipes added here, 24, and
             // nothing reads it afterwards.
             i++;
 
